@@ -5,7 +5,7 @@ using System.IO;
 using FParsec;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using static Juniper.Parsing.Ast2;
+using static Juniper.Ast;
 
 namespace Juniper.Parsing
 {
