@@ -78,7 +78,7 @@ public static partial class Ast {
         internal static readonly BinaryOps _unique_Less = new BinaryOps(15);
 
         /// <summary>
-        /// The shift cases come last, after the comparisons. Inserting a case earlier renumbers
+        /// The shift cases come after the comparisons, and Pipe last. Inserting a case earlier renumbers
         /// every case after it, and each constructor number and UnionCase index must move together.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
