@@ -103,6 +103,7 @@ namespace Juniper.Tests
 
             Assert.True(LeftRecursiveExp.NewCallArgs(At(9, List(Int(9, 1)))).CompareTo(Index(0, 1)) < 0);
             Assert.True(Index(9, 1).CompareTo(Field(0, "a")) < 0);
+            Assert.True(Parse2.LeftRecursiveExp_CompareTo(Field(0, "a"), Index(9, 1), null) > 0);
             Assert.True(Field(0, "z").CompareTo(Field(1, "a")) < 0);
             Assert.True(Field(1, "a").CompareTo(Field(1, "b")) < 0);
             Assert.True(Index(1, 2).CompareTo((object)Index(1, 1)) > 0);

@@ -80,12 +80,16 @@ namespace Juniper.Parsing
         }
 
         /// <summary>
-        /// This assumes objCast has the same tag as self, because each case casts both sides to one
-        /// case type. Any tag not listed goes to the default case and is cast to CallArgs. Within a
+        /// Different cases are ordered by tag. Within one case both sides are cast to that case
+        /// type, and any tag not listed goes to the default case and is cast to CallArgs. Within a
         /// case, the span decides the order first and the payload only breaks ties.
         /// </summary>
         internal static int LeftRecursiveExp_CompareToAux(IComparer comp, LeftRecursiveExp self, LeftRecursiveExp objCast, Unit unitVar)
         {
+            if (self.Tag != objCast.Tag)
+            {
+                return self.Tag - objCast.Tag;
+            }
             switch (self.Tag)
             {
                 case LeftRecursiveExp.Tags.ArrayIndex:
