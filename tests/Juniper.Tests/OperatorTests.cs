@@ -35,8 +35,8 @@ namespace Juniper.Tests
             Assert.Equal(3, UnaryOps.Deref.GetHashCode(LanguagePrimitives.GenericEqualityComparer));
         }
 
-        // The comments in ast.2.cs: a cast throws on a foreign type, 'as' turns it into null; a
-        // null sorts first and is unequal.
+        // The comments in Ast.Operators.cs: a cast throws on a foreign type, 'as' turns it into
+        // null; a null sorts first and is unequal.
         [Fact]
         public void NullAndForeignArgumentsFollowEachOverloadsRule()
         {
