@@ -20,14 +20,14 @@ namespace Juniper.Parsing
         /// <returns>The result of the parser.</returns>
         public static Reply<TResult> op_LessBangGreater<TResult, TUserState>(FSharpFunc<CharStream<TUserState>, Reply<TResult>> p, string label, CharStream<TUserState> stream)
         {
-            FSharpFunc<Position, FSharpFunc<string, Unit>> arg10 = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Position, FSharpFunc<string, Unit>>>(Console.Out, new PrintfFormat<FSharpFunc<Position, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit, Tuple<Position, string>>("%A: Entering %s"));
-            FSharpFunc<Position, string>.InvokeFast<Unit>(arg10, stream.Position, label);
+            FSharpFunc<Position, FSharpFunc<string, Unit>> printEntering = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Position, FSharpFunc<string, Unit>>>(Console.Out, new PrintfFormat<FSharpFunc<Position, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit, Tuple<Position, string>>("%A: Entering %s"));
+            FSharpFunc<Position, string>.InvokeFast<Unit>(printEntering, stream.Position, label);
             // The parser runs between the two trace lines, so its result is returned unchanged.
             Reply<TResult> result = p.Invoke(stream);
-            FSharpFunc<Position, FSharpFunc<string, FSharpFunc<ReplyStatus, Unit>>> arg101 = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Position, FSharpFunc<string, FSharpFunc<ReplyStatus, Unit>>>>(Console.Out, new PrintfFormat<FSharpFunc<Position, FSharpFunc<string, FSharpFunc<ReplyStatus, Unit>>>, TextWriter, Unit, Unit, Tuple<Position, string, ReplyStatus>>("%A: Leaving %s (%A)"));
+            FSharpFunc<Position, FSharpFunc<string, FSharpFunc<ReplyStatus, Unit>>> printLeaving = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Position, FSharpFunc<string, FSharpFunc<ReplyStatus, Unit>>>>(Console.Out, new PrintfFormat<FSharpFunc<Position, FSharpFunc<string, FSharpFunc<ReplyStatus, Unit>>>, TextWriter, Unit, Unit, Tuple<Position, string, ReplyStatus>>("%A: Leaving %s (%A)"));
             // The position printed here is where the parser stopped. It is printed whether the
             // reply succeeded or failed, and the status shows which.
-            FSharpFunc<Position, string>.InvokeFast<ReplyStatus, Unit>(arg101, stream.Position, label, result.Status);
+            FSharpFunc<Position, string>.InvokeFast<ReplyStatus, Unit>(printLeaving, stream.Position, label, result.Status);
             return result;
         }
 
@@ -68,7 +68,7 @@ namespace Juniper.Parsing
         /// At least one character is required. The first must pass isIdentifierFirstChar and the
         /// rest isIdentifierChar.
         /// </summary>
-        internal static FSharpFunc<CharStream<Unit>, Reply<string>> identifierChars { get; } = CharParsers.many1Satisfy2<Unit>(Parsing.Parse1.isIdentifierFirstChar, Parsing.Parse1.isIdentifierChar);
+        internal static FSharpFunc<CharStream<Unit>, Reply<string>> identifierChars { get; } = CharParsers.many1Satisfy2<Unit>(Parse1.isIdentifierFirstChar, Parse1.isIdentifierChar);
 
         internal static FSharpFunc<CharStream<Unit>, Reply<string>> stringToken { get; }
 
@@ -84,32 +84,32 @@ namespace Juniper.Parsing
         /// type, and any tag not listed goes to the default case and is cast to CallArgs. Within a
         /// case, the span decides the order first and the payload only breaks ties.
         /// </summary>
-        internal static int LeftRecursiveExp_CompareToAux(IComparer comp, LeftRecursiveExp self, LeftRecursiveExp objCast, Unit unitVar)
+        internal static int LeftRecursiveExp_CompareToAux(IComparer comp, LeftRecursiveExp self, LeftRecursiveExp other, Unit unitVar)
         {
-            if (self.Tag != objCast.Tag)
+            if (self.Tag != other.Tag)
             {
-                return self.Tag - objCast.Tag;
+                return self.Tag - other.Tag;
             }
             switch (self.Tag)
             {
                 case LeftRecursiveExp.Tags.ArrayIndex:
                 {
                     Tuple<Tuple<Position, Position>, Expr> left = ((LeftRecursiveExp.ArrayIndex)self).item;
-                    Tuple<Tuple<Position, Position>, Expr> right = ((LeftRecursiveExp.ArrayIndex)objCast).item;
+                    Tuple<Tuple<Position, Position>, Expr> right = ((LeftRecursiveExp.ArrayIndex)other).item;
                     int result = ComparePositions(comp, left.Item1, right.Item1);
                     return result != 0 ? result : left.Item2.CompareTo(right.Item2, comp);
                 }
                 case LeftRecursiveExp.Tags.TypeConstraintType:
                 {
                     Tuple<Tuple<Position, Position>, TyExpr> left = ((LeftRecursiveExp.TypeConstraintType)self).item;
-                    Tuple<Tuple<Position, Position>, TyExpr> right = ((LeftRecursiveExp.TypeConstraintType)objCast).item;
+                    Tuple<Tuple<Position, Position>, TyExpr> right = ((LeftRecursiveExp.TypeConstraintType)other).item;
                     int result = ComparePositions(comp, left.Item1, right.Item1);
                     return result != 0 ? result : left.Item2.CompareTo(right.Item2, comp);
                 }
                 case LeftRecursiveExp.Tags.FieldAccessName:
                 {
                     Tuple<Tuple<Position, Position>, string> left = ((LeftRecursiveExp.FieldAccessName)self).item;
-                    Tuple<Tuple<Position, Position>, string> right = ((LeftRecursiveExp.FieldAccessName)objCast).item;
+                    Tuple<Tuple<Position, Position>, string> right = ((LeftRecursiveExp.FieldAccessName)other).item;
                     int result = ComparePositions(comp, left.Item1, right.Item1);
                     // An ordinal comparison keeps the order independent of the current culture.
                     return result != 0 ? result : string.CompareOrdinal(left.Item2, right.Item2);
@@ -117,14 +117,14 @@ namespace Juniper.Parsing
                 case LeftRecursiveExp.Tags.UnsafeTypeCastType:
                 {
                     Tuple<Tuple<Position, Position>, TyExpr> left = ((LeftRecursiveExp.UnsafeTypeCastType)self).item;
-                    Tuple<Tuple<Position, Position>, TyExpr> right = ((LeftRecursiveExp.UnsafeTypeCastType)objCast).item;
+                    Tuple<Tuple<Position, Position>, TyExpr> right = ((LeftRecursiveExp.UnsafeTypeCastType)other).item;
                     int result = ComparePositions(comp, left.Item1, right.Item1);
                     return result != 0 ? result : left.Item2.CompareTo(right.Item2, comp);
                 }
                 default:
                 {
                     Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Expr>>> left = ((LeftRecursiveExp.CallArgs)self).item;
-                    Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Expr>>> right = ((LeftRecursiveExp.CallArgs)objCast).item;
+                    Tuple<Tuple<Position, Position>, FSharpList<Tuple<Tuple<Position, Position>, Expr>>> right = ((LeftRecursiveExp.CallArgs)other).item;
                     int result = ComparePositions(comp, left.Item1, right.Item1);
                     return result != 0 ? result : left.Item2.CompareTo(right.Item2, comp);
                 }
