@@ -3,8 +3,6 @@ namespace Juniper
     using System;
     using System.Collections;
     using System.Collections.Generic;
-    using System.Collections.Immutable;
-    using System.Runtime.ConstrainedExecution;
     using Microsoft.FSharp.Collections;
     using Microsoft.FSharp.Core;
     using FParsec;
@@ -13,7 +11,7 @@ namespace Juniper
     using static AbstractDefModule;
     using static PatternModule;
 
-    using Tup_Pos = System.Tuple<FParsec.Position, FParsec.Position>;
+    using Span = System.Tuple<FParsec.Position, FParsec.Position>;
 
     public static partial class Ast
     {
@@ -33,7 +31,7 @@ namespace Juniper
                 // tag 16 it is 1024 + 4 = 1028.
                 int MixCaseHash(int tag, int fieldHash) => -1640531527 + (fieldHash + ((tag << 6) + (tag >> 2)));
 
-                int HashRange(Tup_Pos range)
+                int HashRange(Span range)
                 {
                     var first = LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Position>(comp, range.Item1);
                     // '+' binds tighter than '^', so this is (first * 33) ^ second. Start and end
@@ -188,7 +186,7 @@ namespace Juniper
                     case 41: return MixCaseHash(41, ((Expr.TupleExp)this).item.GetHashCode(comp));
                     // The payload is an option, so it goes through the generic hash instead of a
                     // member call. That call also covers the absent case.
-                    case 42: return MixCaseHash(42, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<Tuple<Tup_Pos, TyExpr>>>(comp, ((Expr.QuitExp)this).item));
+                    case 42: return MixCaseHash(42, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<Tuple<Span, TyExpr>>>(comp, ((Expr.QuitExp)this).item));
                     case 43: return MixCaseHash(43, ((Expr.TypeConstraint)this).item.GetHashCode(comp));
                     case 44: return MixCaseHash(44, HashRange(((Expr.NullExp)this).item.Item1) ^ HashUnit());
                     case 45:
