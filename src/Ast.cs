@@ -47,7 +47,7 @@ public static partial class Ast
             var other = (Pattern)obj;
             if (this != null)
             {
-                if ((Pattern)obj != null)
+                if (other != null)
                 {
                     var objTag = other._tag;
                     if (Tag == objTag)
@@ -56,16 +56,16 @@ public static partial class Ast
                         {
                             case 0: // MatchVar
                                 {
-                                    var self = (this as MatchVar)!;
-                                    var otherv = (other as MatchVar)!;
+                                    var self = this as MatchVar;
+                                    var otherv = other as MatchVar;
                                     // The payload is compared as a whole by its own structural
                                     // order. There is no separate position step here.
-                                    return self.item.CompareTo((object)otherv.item, comp);
+                                    return self.item.CompareTo(otherv.item, comp);
                                 }
                             case 1: // MatchIntVal
                                 {
-                                    var self = (this as MatchIntVal)!;
-                                    var otherv = (other as MatchIntVal)!;
+                                    var self = this as MatchIntVal;
+                                    var otherv = other as MatchIntVal;
                                     // Position comes before the literal, so equal literals at
                                     // different places are not equal. Within one kind, patterns
                                     // follow source order.
@@ -79,8 +79,8 @@ public static partial class Ast
                                 }
                             case 2: // MatchFloatVal
                                 {
-                                    var self = (this as MatchFloatVal)!;
-                                    var otherv = (other as MatchFloatVal)!;
+                                    var self = this as MatchFloatVal;
+                                    var otherv = other as MatchFloatVal;
                                     var c = ComparePositions(comp, self.item.Item1, otherv.item.Item1);
                                     if (c != 0)
                                     {
@@ -93,25 +93,25 @@ public static partial class Ast
                                 }
                             case 3: // MatchValCon
                                 {
-                                    var self = (this as MatchValCon)!;
-                                    var otherv = (other as MatchValCon)!;
-                                    return self.item.CompareTo((object)otherv.item, comp);
+                                    var self = this as MatchValCon;
+                                    var otherv = other as MatchValCon;
+                                    return self.item.CompareTo(otherv.item, comp);
                                 }
                             case 4: // MatchRecCon
                                 {
-                                    var self = (this as MatchRecCon)!;
-                                    var otherv = (other as MatchRecCon)!;
+                                    var self = this as MatchRecCon;
+                                    var otherv = other as MatchRecCon;
                                     var c = ComparePositions(comp, self.item.Item1, otherv.item.Item1);
                                     if (c != 0)
                                     {
                                         return c;
                                     }
-                                    return self.item.Item2.CompareTo((object)otherv.item.Item2, comp);
+                                    return self.item.Item2.CompareTo(otherv.item.Item2, comp);
                                 }
                             case 5: // MatchUnderscore
                                 {
-                                    var self = (this as MatchUnderscore)!;
-                                    var otherv = (other as MatchUnderscore)!;
+                                    var self = this as MatchUnderscore;
+                                    var otherv = other as MatchUnderscore;
                                     var c = ComparePositions(comp, self.item.Item1, otherv.item.Item1);
                                     if (c != 0)
                                     {
@@ -121,19 +121,19 @@ public static partial class Ast
                                 }
                             case 6: // MatchTuple
                                 {
-                                    var self = (this as MatchTuple)!;
-                                    var otherv = (other as MatchTuple)!;
+                                    var self = this as MatchTuple;
+                                    var otherv = other as MatchTuple;
                                     var c = ComparePositions(comp, self.item.Item1, otherv.item.Item1);
                                     if (c != 0)
                                     {
                                         return c;
                                     }
-                                    return self.item.Item2.CompareTo((object)otherv.item.Item2, comp);
+                                    return self.item.Item2.CompareTo(otherv.item.Item2, comp);
                                 }
                             case 7: // MatchUnit
                                 {
-                                    var self = (this as MatchUnit)!;
-                                    var otherv = (other as MatchUnit)!;
+                                    var self = this as MatchUnit;
+                                    var otherv = other as MatchUnit;
                                     var c = ComparePositions(comp, self.item.Item1, otherv.item.Item1);
                                     if (c != 0)
                                     {
@@ -143,8 +143,8 @@ public static partial class Ast
                                 }
                             case 8: // MatchTrue
                                 {
-                                    var self = (this as MatchTrue)!;
-                                    var otherv = (other as MatchTrue)!;
+                                    var self = this as MatchTrue;
+                                    var otherv = other as MatchTrue;
                                     var c = ComparePositions(comp, self.item.Item1, otherv.item.Item1);
                                     if (c != 0)
                                     {
@@ -154,8 +154,8 @@ public static partial class Ast
                                 }
                             case 9: // MatchFalse
                                 {
-                                    var self = (this as MatchFalse)!;
-                                    var otherv = (other as MatchFalse)!;
+                                    var self = this as MatchFalse;
+                                    var otherv = other as MatchFalse;
                                     var c = ComparePositions(comp, self.item.Item1, otherv.item.Item1);
                                     if (c != 0)
                                     {
@@ -175,7 +175,7 @@ public static partial class Ast
                 // A non-null pattern sorts after null.
                 return 1;
             }
-            if ((Pattern)obj != null)
+            if (other != null)
             {
                 return -1;
             }
