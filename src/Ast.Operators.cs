@@ -512,16 +512,14 @@ public static partial class Ast {
                     return 1;
                 }
                 else {
-                    int a = _tag;
-                    int b = obj._tag;
-                    if (a == b) {
+                    if (_tag == obj._tag) {
                         return 0;
                     }
                     else {
-                        // Tags are small non-negative case numbers, so a - b cannot overflow. The
+                        // Tags are small non-negative case numbers, so the subtraction cannot overflow. The
                         // result is the distance between tags, not just -1/0/1: Pipe (18) against
                         // BitshiftRight (17) gives 1. Callers should test only the sign.
-                        return a - b;
+                        return _tag - obj._tag;
                     }
                 }
             }
@@ -535,23 +533,21 @@ public static partial class Ast {
         public int CompareTo(object obj, System.Collections.IComparer comp) {
             // 'as' turns an argument of another type into null, so this instance sorts after it
             // instead of throwing. The comparer is never consulted; only tags decide.
-            Ast.BinaryOps self = obj as Ast.BinaryOps;
+            Ast.BinaryOps other = obj as Ast.BinaryOps;
             // The comparer argument plays no part; two non-null values compare by tag alone.
             if (this == null) {
-                return (self == null ? 0 : -1);
+                return (other == null ? 0 : -1);
             }
             else {
-                if (self == null) {
+                if (other == null) {
                     return 1;
                 }
                 else {
-                    int a = _tag;
-                    int b = self._tag;
-                    if (a == b) {
+                    if (_tag == other._tag) {
                         return 0;
                     }
                     else {
-                        return a - b;
+                        return _tag - other._tag;
                     }
                 }
             }
@@ -574,22 +570,19 @@ public static partial class Ast {
                     return false;
                 }
                 else {
-                    int a = _tag;
-                    int b = obj._tag;
                     // Equality is by tag, not by reference, so any two instances carrying the same
                     // tag are equal.
-                    return (a == b);
+                    return _tag == obj._tag;
                 }
             }
         }
         public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
-            Ast.BinaryOps self = this;
-            Ast.BinaryOps obj2 = obj as Ast.BinaryOps;
+            Ast.BinaryOps other = obj as Ast.BinaryOps;
             // Null or a value of another type is unequal, with no exception.
-            if (obj2 == null) {
+            if (other == null) {
                 return false;
             }
-            return self.Equals(obj2, comp);
+            return Equals(other, comp);
         }
         public bool Equals(Ast.BinaryOps obj) {
             if (this == null) {
@@ -600,20 +593,17 @@ public static partial class Ast {
                     return false;
                 }
                 else {
-                    int a = _tag;
-                    int b = obj._tag;
-                    return (a == b);
+                    return _tag == obj._tag;
                 }
             }
         }
         public sealed override bool Equals(object obj) {
-            Ast.BinaryOps self = this;
-            Ast.BinaryOps obj2 = obj as Ast.BinaryOps;
+            Ast.BinaryOps other = obj as Ast.BinaryOps;
             // A non-BinaryOps argument returns false rather than throwing.
-            if (obj2 == null) {
+            if (other == null) {
                 return false;
             }
-            return self.Equals(obj2);
+            return Equals(other);
         }
     }
 
@@ -699,15 +689,13 @@ public static partial class Ast {
                     return 1;
                 }
                 else {
-                    int a = _tag;
-                    int b = obj._tag;
-                    if (a == b) {
+                    if (_tag == obj._tag) {
                         return 0;
                     }
                     else {
                         // Order follows the case numbers. Deref (3) against LogicalNot (0) returns
                         // 3, so Deref sorts after LogicalNot.
-                        return a - b;
+                        return _tag - obj._tag;
                     }
                 }
             }
@@ -719,22 +707,20 @@ public static partial class Ast {
 
         public int CompareTo(object obj, System.Collections.IComparer comp) {
             // A foreign type counts as null here, and comp goes unused, as in BinaryOps.
-            Ast.UnaryOps self = obj as Ast.UnaryOps;
+            Ast.UnaryOps other = obj as Ast.UnaryOps;
             if (this == null) {
-                return (self == null ? 0 : -1);
+                return (other == null ? 0 : -1);
             }
             else {
-                if (self == null) {
+                if (other == null) {
                     return 1;
                 }
                 else {
-                    int a = _tag;
-                    int b = self._tag;
-                    if (a == b) {
+                    if (_tag == other._tag) {
                         return 0;
                     }
                     else {
-                        return a - b;
+                        return _tag - other._tag;
                     }
                 }
             }
@@ -755,19 +741,16 @@ public static partial class Ast {
                     return false;
                 }
                 else {
-                    int a = _tag;
-                    int b = obj._tag;
-                    return (a == b);
+                    return _tag == obj._tag;
                 }
             }
         }
         public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
-            Ast.UnaryOps self = this;
-            Ast.UnaryOps obj2 = obj as Ast.UnaryOps;
-            if (obj2 == null) {
+            Ast.UnaryOps other = obj as Ast.UnaryOps;
+            if (other == null) {
                 return false;
             }
-            return self.Equals(obj2, comp);
+            return Equals(other, comp);
         }
         public bool Equals(Ast.UnaryOps obj) {
             if (this == null) {
@@ -778,20 +761,17 @@ public static partial class Ast {
                     return false;
                 }
                 else {
-                    int a = _tag;
-                    int b = obj._tag;
-                    return (a == b);
+                    return _tag == obj._tag;
                 }
             }
         }
         public sealed override bool Equals(object obj) {
-            Ast.UnaryOps self = this;
-            Ast.UnaryOps obj2 = obj as Ast.UnaryOps;
+            Ast.UnaryOps other = obj as Ast.UnaryOps;
             // Null or another type is unequal, as in BinaryOps.
-            if (obj2 == null) {
+            if (other == null) {
                 return false;
             }
-            return self.Equals(obj2);
+            return Equals(other);
         }
     }
 
